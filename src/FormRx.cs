@@ -5,6 +5,32 @@ using System.Windows.Forms.DataVisualization.Charting;
 namespace Dongle
 {
     /// <summary>
+    /// Receiver window. It is opened modally from the main window, and the bridge's status goes
+    /// to it while it is open.
+    /// </summary>
+    public partial class FormRx : Form
+    {
+        private UsbInterface usbInterface;
+
+        internal FormRx(UsbInterface usbInterface)
+        {
+            InitializeComponent();
+            this.usbInterface = usbInterface;
+            UpdateUSBStatus();
+        }
+
+        public void UpdateUSBStatus()
+        {
+            toolStripStatusLabelUSB.Text = Form_MainWindow.STR_USB_STATUS[(int)usbInterface.USBStatus];
+        }
+
+        public void UpdateStatusLabel(string str)
+        {
+            toolStripStatusLabel.Text = str;
+        }
+    }
+
+    /// <summary>
     /// Severity levels for log messages, from ERR_CRITICAL = 0 up to ERR_DEBUG_MSG. ERR_LEVEL_MAX
     /// marks the end of the range.
     /// </summary>
