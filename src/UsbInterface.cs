@@ -691,6 +691,7 @@ namespace Dongle
             if ((I2C_ReadBuffer[0] & 0x01) != 0)
             {
                 bIICSleepMode = true;
+                UpdateStatusStr(STR_SLEEP_MODE);
                 return false;
             }
             if ((I2C_ReadBuffer[0] & 0x02) == 0x02)
