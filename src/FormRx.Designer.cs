@@ -46,6 +46,7 @@ namespace Dongle
             // 
             // toolStripStatusLabelUSB
             // 
+            this.toolStripStatusLabelUSB.AutoSize = false;
             this.toolStripStatusLabelUSB.BorderSides = System.Windows.Forms.ToolStripStatusLabelBorderSides.Right;
             this.toolStripStatusLabelUSB.Name = "toolStripStatusLabelUSB";
             this.toolStripStatusLabelUSB.Size = new System.Drawing.Size(80, 17);

@@ -34,6 +34,95 @@ namespace Dongle
             toolStripStatusLabel.Text = str;
         }
 
+        /// <summary>
+        /// Puts a job's result on the status line; a failure that set IICErrorOccur is reported as
+        /// an I2C error.
+        /// </summary>
+        private void ShowResult(string strJob, bool bResult)
+        {
+            if (bResult)
+            {
+                UpdateStatusLabel(strJob + " OK");
+            }
+            else if (usbInterface.IICErrorOccur)
+            {
+                UpdateStatusLabel(strJob + ": I2C Error");
+            }
+            else
+            {
+                UpdateStatusLabel(strJob + " failed");
+            }
+        }
+
+        //
+        // I2C set-up: slave address and speed byte in hex
+        //
+        private void buttonConfig_Click(object sender, EventArgs e)
+        {
+            usbInterface.IICConfig(Convert.ToByte(textBoxSlaveAddress.Text, 16), Convert.ToByte(textBoxSlaveSpeed.Text, 16));
+        }
+
+        private void buttonScan_Click(object sender, EventArgs e)
+        {
+            usbInterface.IICScan();
+        }
+
+        private void buttonReset_Click(object sender, EventArgs e)
+        {
+            ShowResult("Reset", usbInterface.IICReset());
+        }
+
+        private void buttonStatus_Click(object sender, EventArgs e)
+        {
+            ShowResult("Status", usbInterface.IICStatus());
+        }
+
+        //
+        // Registers: 16-bit address in hex, data as hex bytes separated by spaces
+        //
+        private void buttonRegRead_Click(object sender, EventArgs e)
+        {
+            byte count = byte.Parse(textBoxRegCount.Text);
+            bool bResult = usbInterface.ReadI2C_16(Convert.ToUInt16(textBoxRegAddress.Text, 16), count);
+            if (bResult)
+            {
+                textBoxRegData.Text = BitConverter.ToString(usbInterface.I2C_ReadBuffer, 0, count).Replace('-', ' ');
+            }
+            ShowResult("Read", bResult);
+        }
+
+        private void buttonRegWrite_Click(object sender, EventArgs e)
+        {
+            string[] strData = textBoxRegData.Text.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            for (int i = 0; i < strData.Length; i++)
+            {
+                usbInterface.I2C_WriteBuffer[i] = Convert.ToByte(strData[i], 16);
+            }
+            ShowResult("Write", usbInterface.WriteI2C_16(Convert.ToUInt16(textBoxRegAddress.Text, 16), (byte)(strData.Length + 2)));
+        }
+
+        //
+        // Indirect registers: 16-bit address and data byte in hex
+        //
+        private void buttonIndirectRead_Click(object sender, EventArgs e)
+        {
+            bool bResult = usbInterface.read_I2C_Indirect(Convert.ToUInt16(textBoxIndirectAddress.Text, 16));
+            if (bResult)
+            {
+                textBoxIndirectData.Text = usbInterface.I2C_IndirectReadBuffer.ToString("X2");
+            }
+            // In sleep mode the status line already says so
+            if (!usbInterface.bIICSleepMode)
+            {
+                ShowResult("Indirect read", bResult);
+            }
+        }
+
+        private void buttonIndirectWrite_Click(object sender, EventArgs e)
+        {
+            ShowResult("Indirect write", usbInterface.write_I2C_Indirect(Convert.ToUInt16(textBoxIndirectAddress.Text, 16), Convert.ToByte(textBoxIndirectData.Text, 16)));
+        }
+
         //
         // Rx window: gets the bridge's events while it is open
         //
