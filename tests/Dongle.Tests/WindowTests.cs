@@ -37,9 +37,15 @@ namespace Dongle.Tests
             return ((StatusStrip)form.Controls["statusStrip"]).Items[label].Text;
         }
 
-        private void Click(string button)
+        private Control Find(string name)
         {
-            ((Button)mainWindow.Controls.Find(button, true)[0]).PerformClick();
+            return mainWindow.Controls.Find(name, true)[0];
+        }
+
+        private string Click(string button)
+        {
+            ((Button)Find(button)).PerformClick();
+            return StatusText(mainWindow, "toolStripStatusLabel");
         }
 
         [Theory]
@@ -81,6 +87,64 @@ namespace Dongle.Tests
             Environment.SetEnvironmentVariable("SIMPLEUSB_BRIDGE", null);
             mainWindow.usbInterface.OpenConnection();
             Assert.Equal("Connected", StatusText(mainWindow, "toolStripStatusLabelUSB"));
+        }
+
+        [Fact]
+        public void ScanListsChips()
+        {
+            Environment.SetEnvironmentVariable("SIMPLEUSB_I2C", "39,48");
+            ShowMainWindow();
+            Assert.Equal("2 Slave(s) found (0x39, 0x48)", Click("buttonScan"));
+        }
+
+        [Fact]
+        public void RegisterWriteReadsBack()
+        {
+            ShowMainWindow();
+            Find("textBoxRegAddress").Text = "1230";
+            Find("textBoxRegData").Text = "01 A2 03";
+            Assert.Equal("Write OK", Click("buttonRegWrite"));
+            Find("textBoxRegData").Text = "";
+            Find("textBoxRegCount").Text = "3";
+            Assert.Equal("Read OK", Click("buttonRegRead"));
+            Assert.Equal("01 A2 03", Find("textBoxRegData").Text);
+        }
+
+        [Fact]
+        public void IndirectWriteReadsBack()
+        {
+            ShowMainWindow();
+            Find("textBoxIndirectAddress").Text = "0456";
+            Find("textBoxIndirectData").Text = "AB";
+            Assert.Equal("Indirect write OK", Click("buttonIndirectWrite"));
+            Find("textBoxIndirectData").Text = "00";
+            Assert.Equal("Indirect read OK", Click("buttonIndirectRead"));
+            Assert.Equal("AB", Find("textBoxIndirectData").Text);
+        }
+
+        [Fact]
+        public void ReadWithoutChipFailsUntilReset()
+        {
+            ShowMainWindow();
+            Find("textBoxSlaveAddress").Text = "50";
+            Click("buttonConfig");
+            Assert.Equal("Read failed", Click("buttonRegRead"));
+            Assert.Equal("Status failed", Click("buttonStatus"));
+            Assert.Equal("Reset OK", Click("buttonReset"));
+            Assert.Equal("Status OK", Click("buttonStatus"));
+        }
+
+        [Fact]
+        public void SleepModeStopsIndirectAccess()
+        {
+            ShowMainWindow();
+            Find("textBoxRegAddress").Text = "8804";
+            Find("textBoxRegData").Text = "01";
+            Click("buttonRegWrite");
+            Assert.Equal("Sleep Mode", Click("buttonIndirectRead"));
+            Assert.Equal("Indirect write: I2C Error", Click("buttonIndirectWrite"));
+            // The window has read IICErrorOccur once, which cleared it
+            Assert.False(mainWindow.usbInterface.IICErrorOccur);
         }
     }
 }
