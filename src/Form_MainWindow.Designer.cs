@@ -57,10 +57,26 @@ namespace Dongle
             this.textBoxIndirectData = new System.Windows.Forms.TextBox();
             this.buttonIndirectRead = new System.Windows.Forms.Button();
             this.buttonIndirectWrite = new System.Windows.Forms.Button();
+            this.groupBoxGPIO = new System.Windows.Forms.GroupBox();
+            this.labelPort = new System.Windows.Forms.Label();
+            this.numericUpDownPort = new System.Windows.Forms.NumericUpDown();
+            this.buttonPortSet = new System.Windows.Forms.Button();
+            this.buttonPortRead = new System.Windows.Forms.Button();
+            this.buttonPortDefault = new System.Windows.Forms.Button();
+            this.labelPortDD = new System.Windows.Forms.Label();
+            this.textBoxPortDD = new System.Windows.Forms.TextBox();
+            this.labelPortPE = new System.Windows.Forms.Label();
+            this.textBoxPortPE = new System.Windows.Forms.TextBox();
+            this.labelPortOut = new System.Windows.Forms.Label();
+            this.textBoxPortOut = new System.Windows.Forms.TextBox();
+            this.labelPortIn = new System.Windows.Forms.Label();
+            this.textBoxPortIn = new System.Windows.Forms.TextBox();
             this.statusStrip.SuspendLayout();
             this.groupBoxI2C.SuspendLayout();
             this.groupBoxRegister.SuspendLayout();
             this.groupBoxIndirect.SuspendLayout();
+            this.groupBoxGPIO.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownPort)).BeginInit();
             this.SuspendLayout();
             // 
             // statusStrip
@@ -68,7 +84,7 @@ namespace Dongle
             this.statusStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripStatusLabelUSB,
             this.toolStripStatusLabel});
-            this.statusStrip.Location = new System.Drawing.Point(0, 339);
+            this.statusStrip.Location = new System.Drawing.Point(0, 367);
             this.statusStrip.Name = "statusStrip";
             this.statusStrip.Size = new System.Drawing.Size(484, 22);
             this.statusStrip.TabIndex = 0;
@@ -89,7 +105,7 @@ namespace Dongle
             // 
             // buttonRx
             // 
-            this.buttonRx.Location = new System.Drawing.Point(397, 305);
+            this.buttonRx.Location = new System.Drawing.Point(397, 333);
             this.buttonRx.Name = "buttonRx";
             this.buttonRx.Size = new System.Drawing.Size(75, 23);
             this.buttonRx.TabIndex = 1;
@@ -344,11 +360,154 @@ namespace Dongle
             this.buttonIndirectWrite.UseVisualStyleBackColor = true;
             this.buttonIndirectWrite.Click += new System.EventHandler(this.buttonIndirectWrite_Click);
             // 
+            // groupBoxGPIO
+            // 
+            this.groupBoxGPIO.Controls.Add(this.labelPort);
+            this.groupBoxGPIO.Controls.Add(this.numericUpDownPort);
+            this.groupBoxGPIO.Controls.Add(this.buttonPortSet);
+            this.groupBoxGPIO.Controls.Add(this.buttonPortRead);
+            this.groupBoxGPIO.Controls.Add(this.buttonPortDefault);
+            this.groupBoxGPIO.Controls.Add(this.labelPortDD);
+            this.groupBoxGPIO.Controls.Add(this.textBoxPortDD);
+            this.groupBoxGPIO.Controls.Add(this.labelPortPE);
+            this.groupBoxGPIO.Controls.Add(this.textBoxPortPE);
+            this.groupBoxGPIO.Controls.Add(this.labelPortOut);
+            this.groupBoxGPIO.Controls.Add(this.textBoxPortOut);
+            this.groupBoxGPIO.Controls.Add(this.labelPortIn);
+            this.groupBoxGPIO.Controls.Add(this.textBoxPortIn);
+            this.groupBoxGPIO.Location = new System.Drawing.Point(12, 206);
+            this.groupBoxGPIO.Name = "groupBoxGPIO";
+            this.groupBoxGPIO.Size = new System.Drawing.Size(460, 76);
+            this.groupBoxGPIO.TabIndex = 5;
+            this.groupBoxGPIO.TabStop = false;
+            this.groupBoxGPIO.Text = "GPIO";
+            // 
+            // labelPort
+            // 
+            this.labelPort.AutoSize = true;
+            this.labelPort.Location = new System.Drawing.Point(6, 22);
+            this.labelPort.Name = "labelPort";
+            this.labelPort.Size = new System.Drawing.Size(26, 13);
+            this.labelPort.TabIndex = 0;
+            this.labelPort.Text = "Port";
+            // 
+            // numericUpDownPort
+            // 
+            this.numericUpDownPort.Location = new System.Drawing.Point(57, 19);
+            this.numericUpDownPort.Maximum = new decimal(new int[] {
+            6,
+            0,
+            0,
+            0});
+            this.numericUpDownPort.Name = "numericUpDownPort";
+            this.numericUpDownPort.Size = new System.Drawing.Size(40, 20);
+            this.numericUpDownPort.TabIndex = 1;
+            // 
+            // buttonPortSet
+            // 
+            this.buttonPortSet.Location = new System.Drawing.Point(245, 17);
+            this.buttonPortSet.Name = "buttonPortSet";
+            this.buttonPortSet.Size = new System.Drawing.Size(66, 23);
+            this.buttonPortSet.TabIndex = 2;
+            this.buttonPortSet.Text = "Set";
+            this.buttonPortSet.UseVisualStyleBackColor = true;
+            this.buttonPortSet.Click += new System.EventHandler(this.buttonPortSet_Click);
+            // 
+            // buttonPortRead
+            // 
+            this.buttonPortRead.Location = new System.Drawing.Point(317, 17);
+            this.buttonPortRead.Name = "buttonPortRead";
+            this.buttonPortRead.Size = new System.Drawing.Size(66, 23);
+            this.buttonPortRead.TabIndex = 3;
+            this.buttonPortRead.Text = "Read";
+            this.buttonPortRead.UseVisualStyleBackColor = true;
+            this.buttonPortRead.Click += new System.EventHandler(this.buttonPortRead_Click);
+            // 
+            // buttonPortDefault
+            // 
+            this.buttonPortDefault.Location = new System.Drawing.Point(389, 17);
+            this.buttonPortDefault.Name = "buttonPortDefault";
+            this.buttonPortDefault.Size = new System.Drawing.Size(66, 23);
+            this.buttonPortDefault.TabIndex = 4;
+            this.buttonPortDefault.Text = "Default";
+            this.buttonPortDefault.UseVisualStyleBackColor = true;
+            this.buttonPortDefault.Click += new System.EventHandler(this.buttonPortDefault_Click);
+            // 
+            // labelPortDD
+            // 
+            this.labelPortDD.AutoSize = true;
+            this.labelPortDD.Location = new System.Drawing.Point(6, 50);
+            this.labelPortDD.Name = "labelPortDD";
+            this.labelPortDD.Size = new System.Drawing.Size(23, 13);
+            this.labelPortDD.TabIndex = 5;
+            this.labelPortDD.Text = "DD";
+            // 
+            // textBoxPortDD
+            // 
+            this.textBoxPortDD.Location = new System.Drawing.Point(57, 47);
+            this.textBoxPortDD.Name = "textBoxPortDD";
+            this.textBoxPortDD.Size = new System.Drawing.Size(30, 20);
+            this.textBoxPortDD.TabIndex = 6;
+            this.textBoxPortDD.Text = "00";
+            // 
+            // labelPortPE
+            // 
+            this.labelPortPE.AutoSize = true;
+            this.labelPortPE.Location = new System.Drawing.Point(103, 50);
+            this.labelPortPE.Name = "labelPortPE";
+            this.labelPortPE.Size = new System.Drawing.Size(21, 13);
+            this.labelPortPE.TabIndex = 7;
+            this.labelPortPE.Text = "PE";
+            // 
+            // textBoxPortPE
+            // 
+            this.textBoxPortPE.Location = new System.Drawing.Point(144, 47);
+            this.textBoxPortPE.Name = "textBoxPortPE";
+            this.textBoxPortPE.Size = new System.Drawing.Size(30, 20);
+            this.textBoxPortPE.TabIndex = 8;
+            this.textBoxPortPE.Text = "00";
+            // 
+            // labelPortOut
+            // 
+            this.labelPortOut.AutoSize = true;
+            this.labelPortOut.Location = new System.Drawing.Point(190, 50);
+            this.labelPortOut.Name = "labelPortOut";
+            this.labelPortOut.Size = new System.Drawing.Size(24, 13);
+            this.labelPortOut.TabIndex = 9;
+            this.labelPortOut.Text = "Out";
+            // 
+            // textBoxPortOut
+            // 
+            this.textBoxPortOut.Location = new System.Drawing.Point(229, 47);
+            this.textBoxPortOut.Name = "textBoxPortOut";
+            this.textBoxPortOut.Size = new System.Drawing.Size(30, 20);
+            this.textBoxPortOut.TabIndex = 10;
+            this.textBoxPortOut.Text = "00";
+            // 
+            // labelPortIn
+            // 
+            this.labelPortIn.AutoSize = true;
+            this.labelPortIn.Location = new System.Drawing.Point(275, 50);
+            this.labelPortIn.Name = "labelPortIn";
+            this.labelPortIn.Size = new System.Drawing.Size(16, 13);
+            this.labelPortIn.TabIndex = 11;
+            this.labelPortIn.Text = "In";
+            // 
+            // textBoxPortIn
+            // 
+            this.textBoxPortIn.Location = new System.Drawing.Point(307, 47);
+            this.textBoxPortIn.Name = "textBoxPortIn";
+            this.textBoxPortIn.Size = new System.Drawing.Size(30, 20);
+            this.textBoxPortIn.TabIndex = 12;
+            this.textBoxPortIn.ReadOnly = true;
+            this.textBoxPortIn.Text = "00";
+            // 
             // Form_MainWindow
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(484, 361);
+            this.ClientSize = new System.Drawing.Size(484, 389);
+            this.Controls.Add(this.groupBoxGPIO);
             this.Controls.Add(this.groupBoxIndirect);
             this.Controls.Add(this.groupBoxRegister);
             this.Controls.Add(this.groupBoxI2C);
@@ -365,6 +524,9 @@ namespace Dongle
             this.groupBoxRegister.PerformLayout();
             this.groupBoxIndirect.ResumeLayout(false);
             this.groupBoxIndirect.PerformLayout();
+            this.groupBoxGPIO.ResumeLayout(false);
+            this.groupBoxGPIO.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownPort)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -401,5 +563,19 @@ namespace Dongle
         private System.Windows.Forms.TextBox textBoxIndirectData;
         private System.Windows.Forms.Button buttonIndirectRead;
         private System.Windows.Forms.Button buttonIndirectWrite;
+        private System.Windows.Forms.GroupBox groupBoxGPIO;
+        private System.Windows.Forms.Label labelPort;
+        private System.Windows.Forms.NumericUpDown numericUpDownPort;
+        private System.Windows.Forms.Button buttonPortSet;
+        private System.Windows.Forms.Button buttonPortRead;
+        private System.Windows.Forms.Button buttonPortDefault;
+        private System.Windows.Forms.Label labelPortDD;
+        private System.Windows.Forms.TextBox textBoxPortDD;
+        private System.Windows.Forms.Label labelPortPE;
+        private System.Windows.Forms.TextBox textBoxPortPE;
+        private System.Windows.Forms.Label labelPortOut;
+        private System.Windows.Forms.TextBox textBoxPortOut;
+        private System.Windows.Forms.Label labelPortIn;
+        private System.Windows.Forms.TextBox textBoxPortIn;
     }
 }

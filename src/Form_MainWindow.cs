@@ -124,6 +124,35 @@ namespace Dongle
         }
 
         //
+        // GPIO: port 0 to 6, its direction, pull-up enable and output bytes in hex
+        //
+        private void buttonPortSet_Click(object sender, EventArgs e)
+        {
+            int port = (int)numericUpDownPort.Value;
+            usbInterface.GPIO_Buffer[port].PortDD = Convert.ToByte(textBoxPortDD.Text, 16);
+            usbInterface.GPIO_Buffer[port].PortPE = Convert.ToByte(textBoxPortPE.Text, 16);
+            usbInterface.GPIO_Buffer[port].PortDataOut = Convert.ToByte(textBoxPortOut.Text, 16);
+            usbInterface.ConfigPTB();
+            usbInterface.PORT_OUT();
+        }
+
+        private void buttonPortRead_Click(object sender, EventArgs e)
+        {
+            usbInterface.PORT_IN();
+            textBoxPortIn.Text = usbInterface.GPIO_Buffer[(int)numericUpDownPort.Value].PortDataIn.ToString("X2");
+        }
+
+        private void buttonPortDefault_Click(object sender, EventArgs e)
+        {
+            usbInterface.DefaultPTB();
+            UsbInterface.PortType port = usbInterface.GPIO_Buffer[(int)numericUpDownPort.Value];
+            textBoxPortDD.Text = port.PortDD.ToString("X2");
+            textBoxPortPE.Text = port.PortPE.ToString("X2");
+            textBoxPortOut.Text = port.PortDataOut.ToString("X2");
+            textBoxPortIn.Text = port.PortDataIn.ToString("X2");
+        }
+
+        //
         // Rx window: gets the bridge's events while it is open
         //
         private void buttonRx_Click(object sender, EventArgs e)
