@@ -146,5 +146,23 @@ namespace Dongle.Tests
             // The window has read IICErrorOccur once, which cleared it
             Assert.False(mainWindow.usbInterface.IICErrorOccur);
         }
+
+        [Fact]
+        public void PortReadsPinLevelsUntilDefault()
+        {
+            ShowMainWindow();
+            ((NumericUpDown)Find("numericUpDownPort")).Value = 2;
+            Find("textBoxPortDD").Text = "0F";
+            Find("textBoxPortPE").Text = "30";
+            Find("textBoxPortOut").Text = "05";
+            Click("buttonPortSet");
+            Click("buttonPortRead");
+            // Outputs read their latch (05), inputs with pull-ups read 1 (30)
+            Assert.Equal("35", Find("textBoxPortIn").Text);
+            Click("buttonPortDefault");
+            Assert.Equal("00", Find("textBoxPortDD").Text);
+            Click("buttonPortRead");
+            Assert.Equal("00", Find("textBoxPortIn").Text);
+        }
     }
 }
