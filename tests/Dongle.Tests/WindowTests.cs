@@ -32,7 +32,7 @@ namespace Dongle.Tests
             mainWindow.Show();
         }
 
-        internal static string StatusText(Form form, string label)
+        private static string StatusText(Form form, string label)
         {
             return ((StatusStrip)form.Controls["statusStrip"]).Items[label].Text;
         }
