@@ -9,7 +9,8 @@ namespace SimpleUSB
     /// <summary>
     /// The bridge is attached unless SIMPLEUSB_BRIDGE is "none" (disconnected) or "fault"
     /// (exception). The I2C bus holds the chips listed in SIMPLEUSB_I2C as comma-separated hex
-    /// addresses, "39" when unset; each chip is a 64 KiB register memory with a pointer.
+    /// addresses, "39" when unset; each chip is a 64 KiB register memory with a pointer. After an
+    /// indirect write, status bit 0 (recovery time) stays set for SIMPLEUSB_RECOVERY status reads.
     /// </summary>
     public class SimpleUSB
     {
@@ -32,11 +33,13 @@ namespace SimpleUSB
         {
             public byte[] Memory = new byte[0x10000];
             public UInt16 Pointer;
+            public int RecoveryReads;
         }
 
         private Dictionary<byte, I2CChip> I2CChips;
         private byte SlaveAddress;
         private bool bBusNack;
+        private int RecoveryReads;
         // Seven ports: direction, pull-up enable, slew and drive strength, output latch
         private byte[] PortDD = new byte[7];
         private byte[] PortPE = new byte[7];
@@ -66,6 +69,7 @@ namespace SimpleUSB
                 onExceptionCatch?.Invoke();
                 return;
             }
+            int.TryParse(Environment.GetEnvironmentVariable("SIMPLEUSB_RECOVERY"), out RecoveryReads);
             I2CChips = new Dictionary<byte, I2CChip>();
             foreach (string strAddr in (Environment.GetEnvironmentVariable("SIMPLEUSB_I2C") ?? "39").Split(','))
             {
@@ -184,7 +188,12 @@ namespace SimpleUSB
                 int count = (buffer[0] == 0x00) ? buffer[1] : buffer[2];
                 for (int i = 0; i < count && i < data.Length; i++)
                 {
-                    data[i] = chip.Memory[chip.Pointer++];
+                    int address = chip.Pointer++;
+                    data[i] = chip.Memory[address];
+                    if (address == REG_STATUS && chip.RecoveryReads > 0 && --chip.RecoveryReads == 0)
+                    {
+                        chip.Memory[REG_STATUS] &= 0xFE;
+                    }
                 }
                 Replies[4] = data;
             }
@@ -219,6 +228,11 @@ namespace SimpleUSB
             if (chip.Memory[REG_COMMAND] == 0x01)
             {
                 chip.Memory[target] = chip.Memory[REG_DATA];
+                chip.RecoveryReads = RecoveryReads;
+                if (RecoveryReads > 0)
+                {
+                    chip.Memory[REG_STATUS] |= 0x01;
+                }
             }
             else if (chip.Memory[REG_COMMAND] == 0x02)
             {
