@@ -748,7 +748,7 @@ namespace Dongle
                     // A failed status read returns false without setting the error flag.
                     return false;
                 }
-                if (count-- == 0)
+                if ((I2C_ReadBuffer[0] & 0x01) != 0 && count-- == 0)
                 {
                     _bIICErrorOccur = true;
                     return false;

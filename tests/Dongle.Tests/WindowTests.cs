@@ -19,6 +19,7 @@ namespace Dongle.Tests
         {
             Environment.SetEnvironmentVariable("SIMPLEUSB_BRIDGE", null);
             Environment.SetEnvironmentVariable("SIMPLEUSB_I2C", null);
+            Environment.SetEnvironmentVariable("SIMPLEUSB_RECOVERY", null);
         }
 
         public void Dispose()
@@ -113,6 +114,8 @@ namespace Dongle.Tests
         [Fact]
         public void IndirectWriteReadsBack()
         {
+            // The write's eleventh status poll, its last, is the first to find the chip ready
+            Environment.SetEnvironmentVariable("SIMPLEUSB_RECOVERY", "10");
             ShowMainWindow();
             Find("textBoxIndirectAddress").Text = "0456";
             Find("textBoxIndirectData").Text = "AB";
